@@ -35,19 +35,19 @@ namespace SystemBom.Parser
             // attributes becomes one item.
             foreach (XmlNode node in doc.GetElementsByTagName("ROWS"))
             {
-                foreach (XmlNode i in node.ChildNodes)
+                foreach (XmlNode row in node.ChildNodes)
                 {
                     // Text and comment nodes have null Attributes and are skipped; an element
                     // without attributes still yields an empty item.
-                    if (i.Attributes != null)
+                    if (row.Attributes != null)
                     {
                         var item = new BomItem();
-                        foreach (XmlAttribute ia in i.Attributes)
+                        foreach (XmlAttribute attribute in row.Attributes)
                         {
                             // Attributes that match a mapped property set it; all others are kept
                             // as extra properties.
-                            if (!SetValueByName(ia.Name, ia.Value, item))
-                                item.AddProperty(ia.Name, ia.Value);
+                            if (!SetValueByName(attribute.Name, attribute.Value, item))
+                                item.AddProperty(attribute.Name, attribute.Value);
                         }
                         bomItems.Add(item);
                     }
