@@ -32,9 +32,8 @@ namespace SystemBom.Parser
                 {
                     // A part counts as an error when any one of the vault, item or revision
                     // identifiers is null, empty or whitespace.
-                    List<IBomItem> lstItemError = items?.Where(i => string.IsNullOrWhiteSpace(i.VaultGuid) || string.IsNullOrWhiteSpace(i.ItemGuid)
-                                                   || string.IsNullOrWhiteSpace(i.ItemRevisionGuid))?.ToList();
-                    lstError.AddRange(lstItemError);
+                    lstError.AddRange(items.Where(i => string.IsNullOrWhiteSpace(i.VaultGuid) || string.IsNullOrWhiteSpace(i.ItemGuid)
+                                                   || string.IsNullOrWhiteSpace(i.ItemRevisionGuid)));
                 }
             }
             catch (System.Exception)
